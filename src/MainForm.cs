@@ -81,13 +81,34 @@ namespace GUITool {
 
 		private void populateProfiles(string filename) {
 			rawProfiles = UtilityFunctions.ProfilesFromFile(filename);
-			var rawProfilesFiltered = rawProfiles.Where(p => p.DepthLayers.Count > 1);
+			var rawProfilesFiltered = rawProfiles.Where(p => p.DepthLayers.Count > 1).ToList();
 
 			profileBindingSource.DataSource = rawProfilesFiltered;
 		}
 
 		private void listBoxInput_SelectedIndexChanged(object sender, EventArgs e) {
 			ShowProfileDetails();
+		}
+
+		private void ShowProfileDetails() {
+			Profile p = listBoxInput.SelectedItem as Profile;
+			if (p == null)
+				return;
+
+			double lambda = double.Parse((string)cbLambda.SelectedItem);
+			double[] pyc = p.GetPycqgen(lambda, s2);
+			SetupDepthLayerGraph(p.DepthLayers, "Original depths", Color.LightSteelBlue, true, ref originalDepthsLayer);
+			SetupDepthLayerGraph(p.ResampleDepthLayers(pyc, GetCurrentDepthLayers()), "Resampled depths", Color.FromArgb(128, Color.SeaGreen), true, ref reprojectedDepthsLayer);
+			AddDepthLayerLine(pyc, "1cm values", ref cmsLayer);
+
+			//uncertainty band: the 1cm values -/+ the square root of the fit's TMSE
+			double quadResult;
+			Profile.GetPycquad(p.DepthLayers, lambda, s2, out quadResult);
+			double error = Math.Sqrt(Math.Max(0, quadResult));
+			AddDepthLayerLine(pyc.Select(v => v - error).ToArray(), "Low uncertainty", ref cmsLayerLowUncertainty);
+			AddDepthLayerLine(pyc.Select(v => v + error).ToArray(), "High uncertainty", ref cmsLayerHighUncertainty);
+
+			viewControl1.Redraw();
 		}
 
 		private IEnumerable<DepthLayer> GetCurrentDepthLayers() {
@@ -271,7 +292,8 @@ namespace GUITool {
 		}
 
 		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			this.customDepthIntervals.Clear();
+			//a new list: rebinding the emptied one keeps its old selected position, which throws under Mono
+			this.customDepthIntervals = new List<int>();
 
 			listBoxDepths.DataSource = null;
 			listBoxDepths.DataSource = this.customDepthIntervals;

@@ -38,14 +38,13 @@ namespace ProfileSplineLib
             // the flat top, then each layer followed by the line that leaves it (flat after the last).
             int n = DepthLayers.Count;
             List<double[]> pieces = new List<double[]>();
-            pieces.Add(new double[] { double.NegativeInfinity, DepthLayers[0].UpperBound, DepthLayers[0].UpperBound, 0, 0, 0 });
             for (int i = 0; i < n; i++)
             {
                 double upper = DepthLayers[i].UpperBound, lower = DepthLayers[i].LowerBound, h = lower - upper;
                 double c = (slopes[i + 1] - slopes[i]) / (2 * h);
                 double a = means[i] - slopes[i] * h / 2 - c * h * h / 3;
                 if (i == 0)
-                    pieces[0][3] = a;
+                    pieces.Add(new double[] { double.NegativeInfinity, upper, upper, a, 0, 0 });
                 pieces.Add(new double[] { upper, lower, upper, a, slopes[i], c });
                 double next = i + 1 < n ? DepthLayers[i + 1].UpperBound : double.PositiveInfinity;
                 pieces.Add(new double[] { lower, next, lower, a + slopes[i] * h + c * h * h, slopes[i + 1], 0 });

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using TIME.Visualisation;
@@ -27,7 +28,7 @@ namespace GUITool {
 		private double s2 = 0.0025;
 
 		public MainForm() {
-			var stream = File.Create(Path.Combine(Application.StartupPath, "TestVCEditor.txt"));
+			File.Create(Path.Combine(Application.StartupPath, "TestVCEditor.txt")).Dispose();
 			InitializeComponent();
 
 			this.Text = this.Text + string.Format(" v{0}.{1}", this.GetType().Assembly.GetName().Version.Major, this.GetType().Assembly.GetName().Version.Minor);
@@ -95,7 +96,7 @@ namespace GUITool {
 			if (p == null)
 				return;
 
-			double lambda = double.Parse((string)cbLambda.SelectedItem);
+			double lambda = double.Parse((string)cbLambda.SelectedItem, CultureInfo.InvariantCulture);
 			double[] pyc = p.GetPycqgen(lambda, s2);
 			SetupDepthLayerGraph(p.DepthLayers, "Original depths", Color.LightSteelBlue, true, ref originalDepthsLayer);
 			SetupDepthLayerGraph(p.ResampleDepthLayers(pyc, GetCurrentDepthLayers()), "Resampled depths", Color.FromArgb(128, Color.SeaGreen), true, ref reprojectedDepthsLayer);
@@ -358,7 +359,7 @@ namespace GUITool {
 				}
 
 				worker.S2 = s2;
-				worker.Lambda = double.Parse( (string)cbLambda.SelectedItem);
+				worker.Lambda = double.Parse( (string)cbLambda.SelectedItem, CultureInfo.InvariantCulture);
 				worker.DepthLayers = GetCurrentDepthLayers();
 
 				if (worker.DepthLayers.Count() == 0) {

@@ -7,6 +7,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Text;
@@ -87,10 +88,10 @@ namespace GUITool
                 // No option overrides the singles file, so console runs always write singles.txt.
                 h.ExportSingleFilename = DEFAULT_SINGLES;
 
-                // double.Parse uses the current culture and throws on text it cannot read, which
-                // ends the run before any file is written.
-                h.S2 = arguments.ContainsKey(OPTION_S2) ? double.Parse(arguments[OPTION_S2]) : DEFAULT_S2;
-                h.Lambda = arguments.ContainsKey(OPTION_LAMBDA) ? double.Parse(arguments[OPTION_LAMBDA]) : DEFAULT_LAMBDA;
+                // double.Parse reads a dot as the decimal point, whatever the machine's culture, and
+                // throws on text it cannot read, which ends the run before any file is written.
+                h.S2 = arguments.ContainsKey(OPTION_S2) ? double.Parse(arguments[OPTION_S2], CultureInfo.InvariantCulture) : DEFAULT_S2;
+                h.Lambda = arguments.ContainsKey(OPTION_LAMBDA) ? double.Parse(arguments[OPTION_LAMBDA], CultureInfo.InvariantCulture) : DEFAULT_LAMBDA;
 
                 if (!File.Exists(inputFilename))
                 {

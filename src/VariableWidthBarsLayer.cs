@@ -90,13 +90,13 @@ namespace GUITool {
 
 		protected void drawHorizontalBar(Graphics g, Brush fillBrush, Pen contourPen, float xTop, float yTop, double value, float barWidth, AxisTransform atX) {
 			float h =(float)(atX == null ? value : atX.Function(value));
-			g.FillRectangle(fillBrush, xTop, yTop, h, barWidth);
+			g.FillRectangle(fillBrush, Math.Min(xTop, xTop + h), yTop, Math.Abs(h), barWidth);
 
 			g.DrawLine(contourPen, xTop, yTop, xTop + h, yTop);
 			g.DrawLine(contourPen, xTop + h, yTop, xTop + h, yTop + barWidth);
 			g.DrawLine(contourPen, xTop + h, yTop + barWidth, xTop, yTop + barWidth);
 
-			g.DrawLine(contourPen, xTop, yTop - barWidth, xTop, yTop);
+			g.DrawLine(contourPen, xTop, yTop + barWidth, xTop, yTop);
 		}
 
 		public override void Paint(Graphics g, AxisTransform atX, AxisTransform atY) {
@@ -107,13 +107,17 @@ namespace GUITool {
 
 			Pen fill = new Pen(_barsColor, 1.0f / g.DpiX);
 			Pen contour = new Pen(_barsContours, 1.0f / g.DpiX);
+			Brush fillBrush = fill.Brush;
 
 			double yTop = 0.0; 
 			for (int i = 0; i < count; ++i) {
 				double width = _barWidth * (_widthEnd[i] - _widthStart[i]);
 				yTop = _widthEnd[i] ;
-				drawHorizontalBar(g, fill.Brush, contour, 0.0f, (float)(yTop - width),_values[i], (float)width, atX);
+				drawHorizontalBar(g, fillBrush, contour, 0.0f, (float)(yTop - width),_values[i], (float)width, atX);
 			}
+			fillBrush.Dispose();
+			fill.Dispose();
+			contour.Dispose();
 		}
 
 		public void SetValues(double[] values,double[] widthstart, double[] widthend, string[] descriptions) {

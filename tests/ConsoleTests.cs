@@ -23,7 +23,7 @@ namespace GUITool.Tests
             return folder;
         }
 
-        private static string Run(string folder, string arguments)
+        private static string Run(string folder, string arguments, string locale = null)
         {
             string exe = new Uri(typeof(MainForm).Assembly.CodeBase).LocalPath;
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments)
@@ -33,6 +33,8 @@ namespace GUITool.Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true
             };
+            if (locale != null)
+                start.EnvironmentVariables["LC_ALL"] = locale;
             using (Process process = Process.Start(start))
             {
                 string output = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
@@ -57,7 +59,8 @@ namespace GUITool.Tests
             string folder = NewFolder();
             File.Copy(Example, Path.Combine(folder, "input.txt"));
 
-            Run(folder, "-lambda 0.1");
+            // A machine whose culture writes a decimal comma still reads 0.1 as a tenth.
+            Run(folder, "-lambda 0.1", "de_DE.UTF-8");
 
             Assert.Equal(new[] { "P2,0,20,5" }, File.ReadAllLines(Path.Combine(folder, "singles.txt")));
             var resampled = UtilityFunctions.ProfilesFromFile(Path.Combine(folder, "stdout.txt"));

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -18,6 +19,7 @@ namespace GUITool.Tests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private static readonly string settings = ConsoleTests.NewFolder();
+        private readonly CultureInfo culture = CultureInfo.CurrentCulture;
         private MainForm form;
 
         static WindowTests()
@@ -35,13 +37,11 @@ namespace GUITool.Tests
         public void Dispose()
         {
             form.Dispose();
+            CultureInfo.CurrentCulture = culture;
         }
 
         private static MainForm Open()
         {
-            // Each MainForm opens TestVCEditor.txt and leaves it open: let the last one's be closed.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             MainForm opened = new MainForm();
             opened.Show();
             Application.DoEvents();
@@ -156,11 +156,13 @@ namespace GUITool.Tests
             Get<RadioButton>("rbStandard").Checked = true;
             Profile p3 = UtilityFunctions.ProfilesFromFile(ConsoleTests.Example)[2];
             Get<ListBox>("listBoxInput").SelectedIndex = 1;
-            Get<ComboBox>("cbLambda").SelectedIndex = 0;
+            // A machine whose culture writes a decimal comma still reads 0.01 as a hundredth.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            Get<ComboBox>("cbLambda").SelectedIndex = 3;
 
             double tmse;
-            double[] pyc = p3.GetPycqgen(10, 0.0025);
-            Profile.GetPycquad(p3.DepthLayers, 10, 0.0025, out tmse);
+            double[] pyc = p3.GetPycqgen(0.01, 0.0025);
+            Profile.GetPycquad(p3.DepthLayers, 0.01, 0.0025, out tmse);
             Assert.Equal(6.0, Get<VariableWidthBarsLayer>("originalDepthsLayer").East);
             Assert.Equal(p3.ResampleStdDepthLayers(pyc).Max(l => l.Value), Get<VariableWidthBarsLayer>("reprojectedDepthsLayer").East);
             Assert.Equal(pyc, Get<GraphLayer>("cmsLayer").xAxis.Values);

@@ -47,7 +47,8 @@ namespace TIME.Visualisation.Layers
                 points[i] = new PointF((float)atX.Function(x[i]), (float)atY.Function(y[i]));
 
             // PenWidth is in pixels, so the points are mapped here and drawn untransformed.
-            g.Transform.TransformPoints(points);
+            using (Matrix transform = g.Transform)
+                transform.TransformPoints(points);
             GraphicsState state = g.Save();
             g.ResetTransform();
             using (Pen pen = new Pen(color, PenWidth))
@@ -125,8 +126,9 @@ namespace TIME.Winforms
 
             float scaleX = (float)(Width / (extents.East - extents.West));
             float scaleY = (float)(Height / (extents.South - extents.North));
-            e.Graphics.Transform = new Matrix(scaleX, 0, 0, scaleY,
-                (float)(-extents.West * scaleX), (float)(-extents.North * scaleY));
+            using (Matrix transform = new Matrix(scaleX, 0, 0, scaleY,
+                (float)(-extents.West * scaleX), (float)(-extents.North * scaleY)))
+                e.Graphics.Transform = transform;
             foreach (Layer layer in layers)
                 layer.Paint(e.Graphics, canvas.XAxisStyle.Transform, canvas.YAxisStyle.Transform);
         }

@@ -25,7 +25,7 @@ namespace GUITool {
 		private VariableWidthBarsLayer reprojectedDepthsLayer;
 		private IEnumerable<Profile> rawProfiles;
 
-		private double s2 = 0.0025;
+		private double s2 = Program.DEFAULT_S2;
 
 		public MainForm() {
 			File.Create(Path.Combine(Application.StartupPath, "TestVCEditor.txt")).Dispose();

@@ -41,8 +41,8 @@ namespace GUITool
         public const string OPTION_S2 = "s2";
         public const string OPTION_LAMBDA = "lambda";
 
-        public static double s2 = 0.0025;
-        public static double lambda = 0.1;
+        public static double s2 = DEFAULT_S2;
+        public static double lambda = DEFAULT_LAMBDA;
 
         /// <summary>
         /// Passing -1 to AttachConsole attaches to the console of the parent process.
@@ -71,7 +71,7 @@ namespace GUITool
                 // A Windows Forms program has no console of its own, so without this the Console
                 // writes below would not appear in the window that started it.
                 AttachConsole(ATTACH_PARENT_PROCESS);
-                if (arguments.ContainsKey("?"))
+                if (arguments.ContainsKey(OPTION_HELP))
                 {
                     Console.Write(HelpString(args[0]));
                     return;

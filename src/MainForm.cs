@@ -132,8 +132,7 @@ namespace GUITool {
 				lower.Add(dl.LowerBound);
 
 
-				string s = string.Format("{0}-{1}", dl.UpperBound, dl.LowerBound);
-				labels.Add(s);
+				labels.Add(string.Format("{0}-{1}", dl.UpperBound, dl.LowerBound));
 			}
 
 			if (layer == null) {

@@ -125,8 +125,7 @@ namespace GUITool
 
             for (int i = 0; i < pyc.Length; i++)
             {
-                string d = string.Format("{0}-{1}\t{2}", i, i + 1, pyc[i]);
-                Console.WriteLine(d);
+                Console.WriteLine("{0}-{1}\t{2}", i, i + 1, pyc[i]);
             }
 
             Console.WriteLine("==Resampled Std Layers==");
@@ -138,8 +137,7 @@ namespace GUITool
             int index = 0;
             foreach (DepthLayer l in layers)
             {
-                string s = string.Format("{0}-{1}\t{2}, {3}", l.UpperBound, l.LowerBound, l.Value, quad[index++]);
-                Console.WriteLine(s);
+                Console.WriteLine("{0}-{1}\t{2}, {3}", l.UpperBound, l.LowerBound, l.Value, quad[index++]);
             }
         }
 
